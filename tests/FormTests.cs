@@ -5,8 +5,16 @@ using System.Linq;
 
 namespace DORLERIA.Tests
 {
-    public class FormTests
+    public class FormTests : IDisposable
     {
+        /// <summary>
+        /// Puts the shared Clock flags back to their defaults after each test.
+        /// </summary>
+        public void Dispose()
+        {
+            SetClock(true, false, true, true);
+        }
+
         static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
@@ -77,44 +85,30 @@ namespace DORLERIA.Tests
                 (false, true, "hh:mm:ss tt"),
                 (false, false, "hh:mm tt"),
             };
-            try
+            using (var form = new ClockFrm())
             {
-                using (var form = new ClockFrm())
+                form.Show();
+                Label time = Find<Label>(form, "Time");
+                foreach (var (use24H, showSeconds, format) in formats)
                 {
-                    form.Show();
-                    Label time = Find<Label>(form, "Time");
-                    foreach (var (use24H, showSeconds, format) in formats)
-                    {
-                        SetClock(true, false, use24H, showSeconds);
-                        Assert.True(WaitFor(() => time.Text == DateTime.Now.ToString(format)), format + " gave " + time.Text);
-                    }
+                    SetClock(true, false, use24H, showSeconds);
+                    Assert.True(WaitFor(() => time.Text == DateTime.Now.ToString(format)), format + " gave " + time.Text);
                 }
-            }
-            finally
-            {
-                SetClock(true, false, true, true);
             }
         }
 
         [Fact]
         public void DateAndWeekShowAsTheFlagsSay()
         {
-            try
+            using (var form = new ClockFrm())
             {
-                using (var form = new ClockFrm())
-                {
-                    form.Show();
-                    Label date = Find<Label>(form, "DateLbl");
-                    Label week = Find<Label>(form, "WeekLbl");
-                    SetClock(false, true, true, true);
-                    Assert.True(WaitFor(() => date.Visible == false && week.Visible == true));
-                    SetClock(true, false, true, true);
-                    Assert.True(WaitFor(() => date.Visible == true && week.Visible == false));
-                }
-            }
-            finally
-            {
+                form.Show();
+                Label date = Find<Label>(form, "DateLbl");
+                Label week = Find<Label>(form, "WeekLbl");
+                SetClock(false, true, true, true);
+                Assert.True(WaitFor(() => date.Visible == false && week.Visible == true));
                 SetClock(true, false, true, true);
+                Assert.True(WaitFor(() => date.Visible == true && week.Visible == false));
             }
         }
 
@@ -125,42 +119,35 @@ namespace DORLERIA.Tests
             string[] marks = { "StatusShowDate", "StatusShowWeek", "Status24H", "StatusShowSeconds" };
             Func<bool>[] flags = { () => Clock.ShowDate, () => Clock.ShowWeek, () => Clock.Use24H, () => Clock.ShowSeconds };
             var seen = new List<string>();
-            try
+            SetClock(true, true, true, true);
+            using (var form = new ClockFrm())
             {
-                SetClock(true, true, true, true);
-                using (var form = new ClockFrm())
+                form.Show();
+                WhenOpen("时钟设置", dialog =>
                 {
-                    form.Show();
-                    WhenOpen("时钟设置", dialog =>
+                    for (int i = 0; i < 4; i++)
                     {
-                        for (int i = 0; i < 4; i++)
-                        {
-                            CheckBox box = Find<CheckBox>(dialog, boxes[i]);
-                            Label mark = Find<Label>(dialog, marks[i]);
-                            seen.Add($"{boxes[i]} opened {box.Checked} '{mark.Text}'");
-                            box.Checked = false;
-                            seen.Add($"{boxes[i]} unticked {flags[i]()} '{mark.Text}'");
-                            box.Checked = true;
-                            seen.Add($"{boxes[i]} ticked {flags[i]()}");
-                        }
-                    });
-                    var menu = Find<MenuStrip>(form, "menuStrip1");
-                    var options = (ToolStripMenuItem)menu.Items["选项ToolStripMenuItem"];
-                    options.DropDownItems["设置ToolStripMenuItem"].PerformClick();
-                }
-                var expected = new List<string>();
-                foreach (string box in boxes)
-                {
-                    expected.Add($"{box} opened True ''");
-                    expected.Add($"{box} unticked False '✓ 已保存'");
-                    expected.Add($"{box} ticked True");
-                }
-                Assert.Equal(expected, seen);
+                        CheckBox box = Find<CheckBox>(dialog, boxes[i]);
+                        Label mark = Find<Label>(dialog, marks[i]);
+                        seen.Add($"{boxes[i]} opened {box.Checked} '{mark.Text}'");
+                        box.Checked = false;
+                        seen.Add($"{boxes[i]} unticked {flags[i]()} '{mark.Text}'");
+                        box.Checked = true;
+                        seen.Add($"{boxes[i]} ticked {flags[i]()}");
+                    }
+                });
+                var menu = Find<MenuStrip>(form, "menuStrip1");
+                var options = (ToolStripMenuItem)menu.Items["选项ToolStripMenuItem"];
+                options.DropDownItems["设置ToolStripMenuItem"].PerformClick();
             }
-            finally
+            var expected = new List<string>();
+            foreach (string box in boxes)
             {
-                SetClock(true, false, true, true);
+                expected.Add($"{box} opened True ''");
+                expected.Add($"{box} unticked False '✓ 已保存'");
+                expected.Add($"{box} ticked True");
             }
+            Assert.Equal(expected, seen);
         }
 
         [Fact]
