@@ -1,8 +1,9 @@
 namespace DORLERIA
 {
     /// <summary>
-    /// Main window. Date and weekday text are written once on Load; the timers only toggle their
-    /// visibility and rewrite the time, reading the Clock flags on every tick.
+    /// Main window. Date and weekday text are written on Load and rewritten by timer1, so they
+    /// follow midnight; the timers also toggle their visibility and rewrite the time, reading the
+    /// Clock flags on every tick.
     /// </summary>
     public class ClockFrm : Form
     {
@@ -27,7 +28,7 @@ namespace DORLERIA
 
         private void 设置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ClockSetFrm clockSetFrm = new ClockSetFrm();
+            using ClockSetFrm clockSetFrm = new ClockSetFrm();
             // Modal. The dialog writes each setting into Clock as soon as its box changes, and the
             // timers pick it up on their next tick.
             clockSetFrm.ShowDialog();
@@ -58,6 +59,8 @@ namespace DORLERIA
 
         private void timer1_Tick(object sender, EventArgs e)
         {
+            ClockFrm_Load(sender, e);
+
             if (Clock.ShowDate == true)
             {
                 DateLbl.Visible = true;

@@ -72,6 +72,12 @@ namespace DORLERIA.Tests
                 Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), Find<Label>(form, "DateLbl").Text);
                 Assert.Equal(week[(int)DateTime.Now.DayOfWeek], Find<Label>(form, "WeekLbl").Text);
                 Assert.True(WaitFor(() => Find<Label>(form, "Time").Text == DateTime.Now.ToString("HH:mm:ss")));
+
+                // Labels left from the day before, as after midnight, come back to today.
+                Find<Label>(form, "DateLbl").Text = "2000-01-01";
+                Find<Label>(form, "WeekLbl").Text = "";
+                Assert.True(WaitFor(() => Find<Label>(form, "DateLbl").Text == DateTime.Now.ToString("yyyy-MM-dd")
+                    && Find<Label>(form, "WeekLbl").Text == week[(int)DateTime.Now.DayOfWeek]));
             }
         }
 
