@@ -48,12 +48,9 @@ namespace DORLERIA
                 "星期六"
             };
 
-            DayOfWeek weekday = DateTime.Now.DayOfWeek;
-
             // DayOfWeek counts Sunday as 0, so the table must start with Sunday; Wednesday is 3
             // and gives "星期三".
-            string chinese = chineseWeek[(int)weekday];
-            WeekLbl.Text = chinese;
+            WeekLbl.Text = chineseWeek[(int)DateTime.Now.DayOfWeek];
 
         }
 
