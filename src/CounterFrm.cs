@@ -41,7 +41,7 @@ namespace DORLERIA
             
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void CounterFrm_Load(object sender, EventArgs e)
         {
 
         }
@@ -111,7 +111,7 @@ namespace DORLERIA
             MaximizeBox = false;
             Name = "CounterFrm";
             Text = "计数器";
-            Load += Form1_Load;
+            Load += CounterFrm_Load;
             ResumeLayout(false);
             PerformLayout();
         }
